@@ -261,6 +261,7 @@ namespace ATV71InformationTopologyPanel
             if (deviceNameAttrib != null)
             {
                 SetDeviceName(deviceNameAttrib.AsString());
+                deviceNameAttrib.ValueChanged -= new IAttributeValueChangedHandler(deviceNameAttrib_ValueChanged);
                 deviceNameAttrib.ValueChanged += new IAttributeValueChangedHandler(deviceNameAttrib_ValueChanged);
             }
             UpdatePANParameters();
@@ -1354,6 +1355,7 @@ namespace ATV71InformationTopologyPanel
             // 
             // dataGridViewStructure
             // 
+            this.dataGridViewStructure.AllowUserToAddRows = false;
             this.dataGridViewStructure.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridViewStructure.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dataGridViewStructure.BackgroundColor = System.Drawing.Color.White;
