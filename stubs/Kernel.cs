@@ -30,7 +30,7 @@ namespace KernelInterfaces.Architecture
         public string DomainId { get; private set; }
         public ElementsProvider ElementsProvider { get; private set; }
         public ServicesManager ServicesManager { get; private set; }
-        public UserLevel UserLevel { get; set; }
+        public UserLevel UserLevel { get; private set; }
     }
 
     /// <summary>Elements by id; a path "brick id|element path" reaches inside a parameter brick.</summary>

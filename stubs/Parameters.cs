@@ -18,11 +18,11 @@ namespace ParametersManager.Valorizations.Attributes
         void ChangeFromString(object sender, string text);
     }
 
-    public class Attribute : IAttribute
+    public class StringAttribute : IAttribute
     {
         private string value;
 
-        public Attribute(string value)
+        public StringAttribute(string value)
         {
             this.value = value;
         }
@@ -74,7 +74,7 @@ namespace ParametersManager.Architecture
         {
             IAttribute attribute = GetElement(elementPath) as IAttribute;
             if (attribute == null)
-                attributes[elementPath] = new Attribute(value);
+                attributes[elementPath] = new StringAttribute(value);
             else
                 attribute.ChangeFromString(this, value);
         }
