@@ -229,9 +229,9 @@ namespace ATV71InformationTopologyPanel
 
         private delegate void SetDeviceNameDelegate(string deviceNameText);
         /// <summary>
-        /// Can be called from a non-UI thread through the attribute's ValueChanged event. In that
-        /// case it re-posts itself with BeginInvoke, which returns before the label text has
-        /// changed.
+        /// Called from a non-UI thread, it re-posts itself with BeginInvoke, which returns before the
+        /// label text has changed. The ValueChanged handler moves the whole update to the UI thread
+        /// first, so the label and the PAN values agree.
         /// </summary>
         private void SetDeviceName(string DeviceNameText)
         {
@@ -252,8 +252,7 @@ namespace ATV71InformationTopologyPanel
 
         /// <summary>
         /// Shows the name, subscribes to later changes, then pushes the current label text into the
-        /// PAN parameters. When the call came from another thread, the label may still hold the
-        /// previous name at that point.
+        /// PAN parameters. It runs on the UI thread, so the label already holds the new name then.
         /// </summary>
         private void UpdateDeviceName()
         {
@@ -270,15 +269,15 @@ namespace ATV71InformationTopologyPanel
         /// <summary>
         /// Packs the device name into eight 16-bit PAN values, two ASCII characters each. The first
         /// character of each pair goes into the high byte. For example, "AB" gives 0x41 * 256 +
-        /// 0x42 = 16706. Unused bytes stay zero, so a short name is zero padded. A name longer than
-        /// 16 bytes makes CopyTo throw. Characters outside ASCII become '?'.
+        /// 0x42 = 16706. Unused bytes stay zero, so a short name is zero padded. Only the first 16
+        /// bytes of a longer name are written. Characters outside ASCII become '?'.
         /// </summary>
         private void UpdatePANParameters()
         {
             int count = 8;
             byte[] strBytes = new byte[2 * count];
             byte[] bytesName = Encoding.ASCII.GetBytes(labelDeviceNameValue.Text);
-            bytesName.CopyTo(strBytes, 0);
+            Array.Copy(bytesName, strBytes, Math.Min(bytesName.Length, strBytes.Length));
 
             int index = 0;
             for (int paramIndex = 0; paramIndex < count; paramIndex++)
@@ -326,11 +325,18 @@ namespace ATV71InformationTopologyPanel
 
         /// <summary>
         /// Fires on every device name change, so the label and all eight PAN values are rewritten
-        /// each time.
+        /// each time. A change notified on another thread is posted to the UI thread.
         /// </summary>
         private void deviceNameAttrib_ValueChanged(object sender, IAttribute attribute)
         {
-            UpdateDeviceName();
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(UpdateDeviceName));
+            }
+            else
+            {
+                UpdateDeviceName();
+            }
         }
         #endregion DeviceName(PAN10) related methods
 
@@ -653,7 +659,7 @@ namespace ATV71InformationTopologyPanel
             if (isPS3FDT == false)
             {
                 IAttribute appliToolName = (IAttribute)envPM
-                                            .GetElement(@"MDL#Environment|CFG#States|CFG#ApplicativeStates|PRM#FdtToolIdentification|ATB#Name");
+                                            ?.GetElement(@"MDL#Environment|CFG#States|CFG#ApplicativeStates|PRM#FdtToolIdentification|ATB#Name");
 
                 string appliToolNameValue = string.Empty;
                 if (appliToolName != null)
@@ -841,7 +847,7 @@ namespace ATV71InformationTopologyPanel
             O2CT_Attribute = null;
             EBHT_Attribute = null;
 
-            IAttribute attributeDeviceName = (IAttribute)envPM.GetElement(deviceNamePath);
+            IAttribute attributeDeviceName = (IAttribute)envPM?.GetElement(deviceNamePath);
             if (attributeDeviceName != null)
             {
                 attributeDeviceName.ValueChanged -= new IAttributeValueChangedHandler(deviceNameAttrib_ValueChanged);

@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 using ArchitectureLayer.Architecture;
@@ -128,6 +130,18 @@ namespace ATV71InformationTopologyPanel.Tests
             Set(DeviceName, "AB");
             Assert.Equal("AB", panel.DeviceNameValue);
             Assert.Equal(new[] { "16706", "0", "0", "0", "0", "0", "0", "0" }, Enumerable.Range(0, 8).Select(Pan));
+
+            Set(DeviceName, "PUMP_STATION_0123");
+            Assert.Equal("PUMP_STATION_0123", panel.DeviceNameValue);
+            Assert.Equal("12594", Pan(7));
+
+            Assert.NotEqual(IntPtr.Zero, panel.Handle);
+            Thread notifier = new Thread(() => Set(DeviceName, "CD"));
+            notifier.Start();
+            notifier.Join();
+            Application.DoEvents();
+            Assert.Equal("CD", panel.DeviceNameValue);
+            Assert.Equal("17220", Pan(0));
         }
 
         [Fact]
