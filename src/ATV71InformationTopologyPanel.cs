@@ -867,11 +867,11 @@ namespace ATV71InformationTopologyPanel
             this.dataGridViewStructure.RowCount = this.numberOfRows(rowPresent);
 
             //Initialize each line 
-            dataGridViewStructure.Rows[(int)eRow.Device].Cells[0].Value
+            dataGridViewStructure.Rows[(int)eRow.Device].Cells[(int)eCol.Card].Value
                      = Properties.Resources.TOPO_INFORMATION_DEVICE;
-            dataGridViewStructure.Rows[(int)eRow.ControlBoard].Cells[0].Value
+            dataGridViewStructure.Rows[(int)eRow.ControlBoard].Cells[(int)eCol.Card].Value
                     = Properties.Resources.TOPO_INFORMATION_CONTROL_BOARD;
-            dataGridViewStructure.Rows[(int)eRow.PowerBoard].Cells[0].Value
+            dataGridViewStructure.Rows[(int)eRow.PowerBoard].Cells[(int)eCol.Card].Value
                     = Properties.Resources.TOPO_INFORMATION_POWER_BOARD;
             //OptionBoard 1 is initialized with linking value
             //OptionBoard 2 is initialized with linking value
@@ -887,10 +887,9 @@ namespace ATV71InformationTopologyPanel
 
         #region Update Link with interface
         /// <summary>
-        /// Cell indexes 1..4 follow eCol: reference, serial number, version, vendor. Rows are
-        /// filled in flag order, and index advances only for present rows, so row positions match
-        /// RefreshDataGridView. Option and encoder boards also link column 0, which takes the board
-        /// name from the model.
+        /// Rows are filled in flag order, and index advances only for present rows, so row positions
+        /// match RefreshDataGridView. Option and encoder boards also link the Card column, which
+        /// takes the board name from the model.
         /// </summary>
         private void LinkATV71InformationTopologyInterface(bool linkState)
         {
@@ -902,83 +901,83 @@ namespace ATV71InformationTopologyPanel
                 eIsRowPresent rows = this.whichRowsToDisplay;
                 if ((rows & eIsRowPresent.Device) != eIsRowPresent.Empty)
                 {
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[1],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Reference],
                                              DISPLAYED_REFERENCE_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[2],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.SerialNumber],
                                              SERIALNUMBER_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[3],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Version],
                                              DISPLAYED_FIRMWARE_VERSION_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[4],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.VendorName],
                                              VENDORNAME_SELECTED_ITEM_PATH);
                     index++;
                 }
                 if ((rows & eIsRowPresent.ControlBoard) != eIsRowPresent.Empty)
                 {
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[1],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Reference],
                                              CTRL_REFERENCE_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[2],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.SerialNumber],
                                              CTRL_SERIALNUMBER_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[3],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Version],
                                              CTRL_FIRMWARE_VERSION_SELECTED_ITEM_PATH);
 
                     // The control and power board rows show the drive vendor name.
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[4],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.VendorName],
                                              VENDORNAME_SELECTED_ITEM_PATH);
                     index++;
                 }
                 if ((rows & eIsRowPresent.PowerBoard) != eIsRowPresent.Empty)
                 {
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[1],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Reference],
                                              PWR_REFERENCE_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[2],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.SerialNumber],
                                              PWR_SERIALNUMBER_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[3],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Version],
                                              PWR_FIRMWARE_VERSION_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[4],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.VendorName],
                                              VENDORNAME_SELECTED_ITEM_PATH);
                     index++;
                 }
                 if ((rows & eIsRowPresent.OptionBoard1) != eIsRowPresent.Empty)
                 {
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[0],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Card],
                                              OB1_NAME_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[1],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Reference],
                                              OB1_REFERENCE_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[2],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.SerialNumber],
                                              OB1_SERIALNUMBER_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[3],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Version],
                                              OB1_FIRMWARE_VERSION_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[4],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.VendorName],
                                              OB1_VENDORNAME_SELECTED_ITEM_PATH);
                     index++;
                 }
                 if ((rows & eIsRowPresent.OptionBoard2) != eIsRowPresent.Empty)
                 {
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[0],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Card],
                                              OB2_NAME_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[1],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Reference],
                                              OB2_REFERENCE_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[2],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.SerialNumber],
                                              OB2_SERIALNUMBER_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[3],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Version],
                                              OB2_FIRMWARE_VERSION_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[4],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.VendorName],
                                              OB2_VENDORNAME_SELECTED_ITEM_PATH);
                     index++;
                 }
@@ -986,13 +985,13 @@ namespace ATV71InformationTopologyPanel
                 {
                     // The encoder row has no serial number or version link, so those cells stay
                     // empty.
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[0],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Card],
                                              EB_NAME_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[1],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.Reference],
                                              EB_REFERENCE_SELECTED_ITEM_PATH);
 
-                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[4],
+                    base.Linker.RegisterLink(dataGridViewStructure.Rows[index].Cells[(int)eCol.VendorName],
                                              EB_VENDORNAME_SELECTED_ITEM_PATH);
                 }
 
