@@ -524,10 +524,10 @@ namespace ATV71InformationTopologyPanel
         /// whatever the mode.
         /// </summary>
         private void CheckAndUpdateAsPerTheUserLevel(DD.SysDev.Architecture.DeviceBrick deviceBrick,
-                                                     IAttribute isStandardModeNewAttr,
+                                                     IAttribute isDtmInStandardModeAttr,
                                                      bool isUIOptionCardLoadedInTopology)
         {
-            bool isDtmInStandardMode = isStandardModeNewAttr.AsString().Equals("YES", StringComparison.OrdinalIgnoreCase);
+            bool isDtmInStandardMode = isDtmInStandardModeAttr.AsString().Equals("YES", StringComparison.OrdinalIgnoreCase);
 
             if (kernel.UserLevel == UserLevel.User)
             {
