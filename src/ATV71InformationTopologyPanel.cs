@@ -312,8 +312,7 @@ namespace ATV71InformationTopologyPanel
                 path = (new StringBuilder(kernel.DomainId)).Append(deviceBrickId).ToString();
             }
 
-            ParametersManagerBrick brick = null;
-            brick = kernel.ElementsProvider.GetElement<ParametersManagerBrick>(path);
+            ParametersManagerBrick brick = kernel.ElementsProvider.GetElement<ParametersManagerBrick>(path);
 
             IAttribute attribute = brick.GetElement("MDL#DeviceParameters|CFG#RAM|" + model + paramIndex + attributeName)
                                                             as IAttribute;
@@ -776,9 +775,7 @@ namespace ATV71InformationTopologyPanel
                                         .GetExistingAttribute(EB_REFERENCE_SELECTED_ITEM_PATH, kernel);
                 }
 
-                eIsRowPresent isPresent = eIsRowPresent.Full;
-
-                return isPresent;
+                return eIsRowPresent.Full;
             }
         }
 
